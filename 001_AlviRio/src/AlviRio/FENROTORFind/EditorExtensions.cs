@@ -1,12 +1,10 @@
 using System;
 using System.Windows;
-using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.GraphicsInterface;
 
 namespace AlviRio.FENROTORFind
 {
@@ -45,6 +43,9 @@ namespace AlviRio.FENROTORFind
 
         public static void WriteDebugMessage(this Editor ed, string msg)
         {
+#if DEBUG
+            ed.WriteMessage(msg);
+#endif
         }
         public static void WriteDebugMessage(this Editor ed, System.Exception ex)
         {
