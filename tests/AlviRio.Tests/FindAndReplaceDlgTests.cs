@@ -135,7 +135,8 @@ namespace AlviRio.Tests
                 Click("btnReplace");
                 Click("btnReplaceAll");
             });
-            Assert.Equal(new[] { "cat", "", "" }, new[] { _d.Text(text), Get<Label>("lblHit").Text, written });
+            Assert.Equal(new[] { "cat", "", "\n0 matches found, 0 objects changed.\n" },
+                new[] { _d.Text(text), Get<Label>("lblHit").Text, written });
         }
 
         [Fact]
@@ -167,7 +168,7 @@ namespace AlviRio.Tests
             var blockRef = new BlockReference(new Point3d(), block);
             _d.Add(_d.ModelSpace, blockRef);
             var attribute = blockRef.AttributeCollection.AppendAttribute(new AttributeReference { TextString = "cat" });
-            Assert.Equal("", ReplaceAll("cat", "dog"));
+            Assert.Equal("\n0 matches found, 0 objects changed.\n", ReplaceAll("cat", "dog"));
             Check("chkSearchBlocks");
             Assert.Equal("\n2 matches found, 2 objects changed.\n", ReplaceAll("cat", "dog"));
             Assert.Equal(new[] { "dog in block", "dog" }, new[] { _d.Text(inBlock), _d.Text(attribute) });

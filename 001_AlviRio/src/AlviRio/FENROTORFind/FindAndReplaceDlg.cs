@@ -263,8 +263,6 @@ namespace AlviRio.FENROTORFind
         {
             var config = Config;
             var hits = Search(config);
-            if (hits.Count == 0)
-                return;
             var entities = hits.GroupBy(hit => hit.EntityId).ToList();
             using (var tr = Doc.Database.TransactionManager.StartTransaction())
             {
