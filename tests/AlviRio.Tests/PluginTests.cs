@@ -32,15 +32,15 @@ namespace AlviRio.Tests
     {
         [Theory]
         [InlineData("24.3s", true)]
-        [InlineData("25.1", true)]
-        [InlineData("25.2s", false)]
+        [InlineData("26.0s", true)]
+        [InlineData("24.2", false)]
         [InlineData("R25x", false)]
-        public void ValidCadVersion_AcceptsUpTo25_1(string acadver, bool valid)
+        public void ValidCadVersion_AcceptsFrom24_3(string acadver, bool valid)
         {
             Environment.SetEnvironmentVariable("ACADVER", acadver);
             try
             {
-                Assert.Equal(valid, JTBW_Commands.ValidCadVersion(25.1));
+                Assert.Equal(valid, JTBW_Commands.ValidCadVersion(24.3));
             }
             finally
             {

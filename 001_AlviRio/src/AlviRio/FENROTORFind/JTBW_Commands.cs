@@ -15,9 +15,9 @@ namespace AlviRio.FENROTORFind
     {
         /// <summary>
         /// Returns false when ACADVER is unavailable or cannot be parsed. Otherwise the version
-        /// must be at or below maxversion.
+        /// must be at or above minversion.
         /// </summary>
-        public static bool ValidCadVersion(double maxversion)
+        public static bool ValidCadVersion(double minversion)
         {
 
             var Valid = false;
@@ -31,7 +31,7 @@ namespace AlviRio.FENROTORFind
                 // is the decimal separator whatever the locale.
                 if (double.TryParse(newcadverObj.ToString().Substring(0, 4), NumberStyles.Float, CultureInfo.InvariantCulture, out double CadVer))
                 {
-                    if (CadVer <= maxversion)
+                    if (CadVer >= minversion)
                         Valid = true;
                 }
             }
@@ -42,8 +42,8 @@ namespace AlviRio.FENROTORFind
         [CommandMethod("JTBWPLUGINS", "FENROTORFind", CommandFlags.Modal)]
         public static void cmdPSDFindReplace()
         {
-            // Versions above 25.1 are rejected before the licence is checked.
-            if (!ValidCadVersion(25.1))
+            // Versions below 24.3 (AutoCAD 2024) are rejected before the licence is checked.
+            if (!ValidCadVersion(24.3))
             {
                 MessageBox.Show("AutoCAD Version Incompatible,\nPlugin For AutoCAD 2024 and Beyond", "FENROTOR World", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
